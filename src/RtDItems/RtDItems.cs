@@ -2,7 +2,6 @@ using BepInEx;
 using BepInEx.Configuration;
 using Jotunn.Configs;
 using Jotunn.Entities;
-using Jotunn.Extensions;
 using Jotunn.Managers;
 using Jotunn.Utils;
 using System;
@@ -1201,7 +1200,7 @@ namespace RtDItems
                 {"SledgeFlametal_desc_RtD", "A very heavy Sledge."},
                 {"FrometalMace1h_RtD", "Frometal Mace"},
                 {"FrometalMace1h_desc_RtD", "A frost imbued Mace."},
-                {"SledgeFrometal_RtD", "Frometal Mace"},
+                {"SledgeFrometal_RtD", "Frometal Sledge"},
                 {"SledgeFrometal_desc_RtD", "A very heavy sledge."},
                 {"ShieldFlametal_RtD", "Flametal Shield"},
                 {"ShieldFlametal_desc_RtD", "A strong shield."},
