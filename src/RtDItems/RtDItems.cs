@@ -106,7 +106,7 @@ namespace RtDItems
             AddSEStatsEffects();
             AddlocalizationsEnglish();
             AddFX();
-            JSON2();
+            AddLocalizationsFromJson();
             CreateConfigs();
             if (AshLandsGearEnable.Value == true) { AshLandsGear(); }
             if (DeepNorthGearEnable.Value == true) { DeepNorthGear(); };
@@ -142,7 +142,7 @@ namespace RtDItems
             catch (Exception e){Logger.LogWarning($"Exception caught while adding configuration values: {e}");}
         }
 
-        private void JSON2()
+        private void AddLocalizationsFromJson()
         {
             TextAsset[] textAssets = MyAssets.LoadAllAssets<TextAsset>();
             foreach (TextAsset localizationText in textAssets)

@@ -139,7 +139,7 @@ namespace RtDItems.Tests
             object plugin = Create();
             UseBundle(plugin, "TextAsset German_RtDMonsters.json {\"IceSword_RtD\":\"Eisschwert\"}");
             Call(plugin, "AddlocalizationsEnglish");
-            Call(plugin, "JSON2");
+            Call(plugin, "AddLocalizationsFromJson");
 
             Assert.Equal("Eisschwert", translations["German"]["IceSword_RtD"]);
         }
