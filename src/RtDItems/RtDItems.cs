@@ -216,7 +216,6 @@ namespace RtDItems
             try
             {
 
-                GameObject shadowSword = ShadowSword;
                 ItemConfig shadowSwordConfig = new ItemConfig();
                 shadowSwordConfig.Amount = 1;
                 shadowSwordConfig.CraftingStation = "blackforge";
@@ -228,10 +227,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount = 30}
                 };
-                var moonShadowSword = new Jotunn.Entities.CustomItem(shadowSword, true, shadowSwordConfig);
+                var moonShadowSword = new Jotunn.Entities.CustomItem(ShadowSword, true, shadowSwordConfig);
                 ItemManager.Instance.AddItem(moonShadowSword);
 
-                GameObject moonSwordFire = MoonSwordFire;
                 ItemConfig moonSwordFireConfig = new ItemConfig();
                 moonSwordFireConfig.Amount = 1;
                 moonSwordFireConfig.CraftingStation = "blackforge";
@@ -243,10 +241,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount = 20}
                 };
-                var moonSwordFireAshLands = new Jotunn.Entities.CustomItem(moonSwordFire, true, moonSwordFireConfig);
+                var moonSwordFireAshLands = new Jotunn.Entities.CustomItem(MoonSwordFire, true, moonSwordFireConfig);
                 ItemManager.Instance.AddItem(moonSwordFireAshLands);
 
-                GameObject ashDagger = AshDagger;
                 ItemConfig ashDaggerConfig = new ItemConfig();
                 ashDaggerConfig.Amount = 1;
                 ashDaggerConfig.CraftingStation = "blackforge";
@@ -258,10 +255,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var ashDaggerAshLands = new Jotunn.Entities.CustomItem(ashDagger, true, ashDaggerConfig);
+                var ashDaggerAshLands = new Jotunn.Entities.CustomItem(AshDagger, true, ashDaggerConfig);
                 ItemManager.Instance.AddItem(ashDaggerAshLands);
 
-                GameObject flameAxe = FlametalAxe1h;
                 ItemConfig flameAxeConfig = new ItemConfig();
                 flameAxeConfig.Amount = 1;
                 flameAxeConfig.CraftingStation = "blackforge";
@@ -273,10 +269,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var flameAxeAshLands = new Jotunn.Entities.CustomItem(flameAxe, true, flameAxeConfig);
+                var flameAxeAshLands = new Jotunn.Entities.CustomItem(FlametalAxe1h, true, flameAxeConfig);
                 ItemManager.Instance.AddItem(flameAxeAshLands);
 
-                GameObject flameAxe2h = FlametalAxe2h;
                 ItemConfig flameAxe2hConfig = new ItemConfig();
                 flameAxe2hConfig.Amount = 1;
                 flameAxe2hConfig.CraftingStation = "blackforge";
@@ -288,10 +283,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 15},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var flameAxe2hAshLands = new Jotunn.Entities.CustomItem(flameAxe2h, true, flameAxe2hConfig);
+                var flameAxe2hAshLands = new Jotunn.Entities.CustomItem(FlametalAxe2h, true, flameAxe2hConfig);
                 ItemManager.Instance.AddItem(flameAxe2hAshLands);
 
-                GameObject cinderWoodbow = CinderWoodBow;
                 ItemConfig cinderWoodbowConfig = new ItemConfig();
                 cinderWoodbowConfig.Amount = 1;
                 cinderWoodbowConfig.CraftingStation = "blackforge";
@@ -303,10 +297,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 15},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var cinderWoodbowAshLands = new Jotunn.Entities.CustomItem(cinderWoodbow, true, cinderWoodbowConfig);
+                var cinderWoodbowAshLands = new Jotunn.Entities.CustomItem(CinderWoodBow, true, cinderWoodbowConfig);
                 ItemManager.Instance.AddItem(cinderWoodbowAshLands);
 
-                GameObject flameMace = FlametalMace1h;
                 ItemConfig flameMaceConfig = new ItemConfig();
                 flameMaceConfig.Amount = 1;
                 flameMaceConfig.CraftingStation = "blackforge";
@@ -318,10 +311,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var flameMaceAshLands = new Jotunn.Entities.CustomItem(flameMace, true, flameMaceConfig);
+                var flameMaceAshLands = new Jotunn.Entities.CustomItem(FlametalMace1h, true, flameMaceConfig);
                 ItemManager.Instance.AddItem(flameMaceAshLands);
 
-                GameObject flameSledge = SledgeFlametal;
                 ItemConfig flameSledgeConfig = new ItemConfig();
                 flameSledgeConfig.Amount = 1;
                 flameSledgeConfig.CraftingStation = "blackforge";
@@ -333,10 +325,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 20},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 10}
                 };
-                var flameSledgeAshLands = new Jotunn.Entities.CustomItem(flameSledge, true, flameSledgeConfig);
+                var flameSledgeAshLands = new Jotunn.Entities.CustomItem(SledgeFlametal, true, flameSledgeConfig);
                 ItemManager.Instance.AddItem(flameSledgeAshLands);
 
-                GameObject flameShield = ShieldFlametal;
                 ItemConfig flameShieldConfig = new ItemConfig();
                 flameShieldConfig.Amount = 1;
                 flameShieldConfig.CraftingStation = "blackforge";
@@ -348,10 +339,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 20},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5}
                 };
-                var flameShieldAshLands = new Jotunn.Entities.CustomItem(flameShield, true, flameShieldConfig);
+                var flameShieldAshLands = new Jotunn.Entities.CustomItem(ShieldFlametal, true, flameShieldConfig);
                 ItemManager.Instance.AddItem(flameShieldAshLands);
 
-                GameObject flameSpear = FlametalSpear;
                 ItemConfig flameSpearConfig = new ItemConfig();
                 flameSpearConfig.Amount = 1;
                 flameSpearConfig.CraftingStation = "blackforge";
@@ -363,10 +353,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 10},
                     new RequirementConfig{Item="DemonHorn_RtD", Amount=2}
                 };
-                var flameSpearAshLands = new Jotunn.Entities.CustomItem(flameSpear, true, flameSpearConfig);
+                var flameSpearAshLands = new Jotunn.Entities.CustomItem(FlametalSpear, true, flameSpearConfig);
                 ItemManager.Instance.AddItem(flameSpearAshLands);
 
-                GameObject EmberStaff = FireStaff;
                 ItemConfig EmberStaffConfig = new ItemConfig();
                 EmberStaffConfig.Amount = 1;
                 EmberStaffConfig.CraftingStation = "blackforge";
@@ -378,10 +367,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 10},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount=20}
                 };
-                var EmberStaffAshLands = new Jotunn.Entities.CustomItem(EmberStaff, true, EmberStaffConfig);
+                var EmberStaffAshLands = new Jotunn.Entities.CustomItem(FireStaff, true, EmberStaffConfig);
                 ItemManager.Instance.AddItem(EmberStaffAshLands);
 
-                GameObject ashMageArmor = MageArmor;
                 ItemConfig ashMageArmorConfig = new ItemConfig();
                 ashMageArmorConfig.Amount = 1;
                 ashMageArmorConfig.CraftingStation = "blackforge";
@@ -393,10 +381,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 10},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount=10}
                 };
-                var ashMageArmorAshLands = new Jotunn.Entities.CustomItem(ashMageArmor, true, ashMageArmorConfig);
+                var ashMageArmorAshLands = new Jotunn.Entities.CustomItem(MageArmor, true, ashMageArmorConfig);
                 ItemManager.Instance.AddItem(ashMageArmorAshLands);
 
-                GameObject ashMageLegs = MageLegs;
                 ItemConfig ashMageLegsConfig = new ItemConfig();
                 ashMageLegsConfig.Amount = 1;
                 ashMageLegsConfig.CraftingStation = "blackforge";
@@ -408,10 +395,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 8},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount=8}
                 };
-                var ashMageLegsAshLands = new Jotunn.Entities.CustomItem(ashMageLegs, true, ashMageLegsConfig);
+                var ashMageLegsAshLands = new Jotunn.Entities.CustomItem(MageLegs, true, ashMageLegsConfig);
                 ItemManager.Instance.AddItem(ashMageLegsAshLands);
 
-                GameObject ashMageHood = MageHood;
                 ItemConfig ashMageHoodConfig = new ItemConfig();
                 ashMageHoodConfig.Amount = 1;
                 ashMageHoodConfig.CraftingStation = "blackforge";
@@ -423,10 +409,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount=5}
                 };
-                var ashMageHoodAshLands = new Jotunn.Entities.CustomItem(ashMageHood, true, ashMageHoodConfig);
+                var ashMageHoodAshLands = new Jotunn.Entities.CustomItem(MageHood, true, ashMageHoodConfig);
                 ItemManager.Instance.AddItem(ashMageHoodAshLands);
 
-                GameObject ashMageCape = MageCape;
                 ItemConfig ashMageCapeConfig = new ItemConfig();
                 ashMageCapeConfig.Amount = 1;
                 ashMageCapeConfig.CraftingStation = "blackforge";
@@ -437,10 +422,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 15},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5}
                 };
-                var ashMageCapeAshLands = new Jotunn.Entities.CustomItem(ashMageCape, true, ashMageCapeConfig);
+                var ashMageCapeAshLands = new Jotunn.Entities.CustomItem(MageCape, true, ashMageCapeConfig);
                 ItemManager.Instance.AddItem(ashMageCapeAshLands);
 
-                GameObject ashLeatherCape = AshLeatherCape;
                 ItemConfig ashLeatherCapeConfig = new ItemConfig();
                 ashLeatherCapeConfig.Amount = 1;
                 ashLeatherCapeConfig.CraftingStation = "blackforge";
@@ -451,10 +435,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 15},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5}
                 };
-                var ashLeatherCapeAshLands = new Jotunn.Entities.CustomItem(ashLeatherCape, true, ashLeatherCapeConfig);
+                var ashLeatherCapeAshLands = new Jotunn.Entities.CustomItem(AshLeatherCape, true, ashLeatherCapeConfig);
                 ItemManager.Instance.AddItem(ashLeatherCapeAshLands);
 
-                GameObject ashLeatherChest = AshLeatherChest;
                 ItemConfig ashLeatherChestConfig = new ItemConfig();
                 ashLeatherChestConfig.Amount = 1;
                 ashLeatherChestConfig.CraftingStation = "blackforge";
@@ -465,10 +448,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 30},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 6}
                 };
-                var ashLeatherChestAshLands = new Jotunn.Entities.CustomItem(ashLeatherChest, true, ashLeatherChestConfig);
+                var ashLeatherChestAshLands = new Jotunn.Entities.CustomItem(AshLeatherChest, true, ashLeatherChestConfig);
                 ItemManager.Instance.AddItem(ashLeatherChestAshLands);
 
-                GameObject ashLeatherHood = AshLeatherHood;
                 ItemConfig ashLeatherHoodConfig = new ItemConfig();
                 ashLeatherHoodConfig.Amount = 1;
                 ashLeatherHoodConfig.CraftingStation = "blackforge";
@@ -479,10 +461,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 10},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3}
                 };
-                var ashLeatherHoodAshLands = new Jotunn.Entities.CustomItem(ashLeatherHood, true, ashLeatherHoodConfig);
+                var ashLeatherHoodAshLands = new Jotunn.Entities.CustomItem(AshLeatherHood, true, ashLeatherHoodConfig);
                 ItemManager.Instance.AddItem(ashLeatherHoodAshLands);
 
-                GameObject ashLeatherLegs = AshLeatherLegs;
                 ItemConfig ashLeatherLegsConfig = new ItemConfig();
                 ashLeatherLegsConfig.Amount = 1;
                 ashLeatherLegsConfig.CraftingStation = "blackforge";
@@ -493,10 +474,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 15},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5}
                 };
-                var ashLeatherLegsAshLands = new Jotunn.Entities.CustomItem(ashLeatherLegs, true, ashLeatherLegsConfig);
+                var ashLeatherLegsAshLands = new Jotunn.Entities.CustomItem(AshLeatherLegs, true, ashLeatherLegsConfig);
                 ItemManager.Instance.AddItem(ashLeatherLegsAshLands);
 
-                GameObject ashRootChest = AshRootChest;
                 ItemConfig ashRootChestConfig = new ItemConfig();
                 ashRootChestConfig.Amount = 1;
                 ashRootChestConfig.CraftingStation = "blackforge";
@@ -507,10 +487,9 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 50},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 5}
                 };
-                var ashRootChestAshLands = new Jotunn.Entities.CustomItem(ashRootChest, true, ashRootChestConfig);
+                var ashRootChestAshLands = new Jotunn.Entities.CustomItem(AshRootChest, true, ashRootChestConfig);
                 ItemManager.Instance.AddItem(ashRootChestAshLands);
 
-                GameObject ashRootHelmet = AshRootHelmet;
                 ItemConfig ashRootHelmetConfig = new ItemConfig();
                 ashRootHelmetConfig.Amount = 1;
                 ashRootHelmetConfig.CraftingStation = "blackforge";
@@ -521,10 +500,9 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 30},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3}
                 };
-                var ashRootHelmetAshLands = new Jotunn.Entities.CustomItem(ashRootHelmet, true, ashRootHelmetConfig);
+                var ashRootHelmetAshLands = new Jotunn.Entities.CustomItem(AshRootHelmet, true, ashRootHelmetConfig);
                 ItemManager.Instance.AddItem(ashRootHelmetAshLands);
 
-                GameObject ashRootLegs = AshRootLegs;
                 ItemConfig ashRootLegsConfig = new ItemConfig();
                 ashRootLegsConfig.Amount = 1;
                 ashRootLegsConfig.CraftingStation = "blackforge";
@@ -535,10 +513,9 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 40},
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 4}
                 };
-                var ashRootLegsAshLands = new Jotunn.Entities.CustomItem(ashRootLegs, true, ashRootLegsConfig);
+                var ashRootLegsAshLands = new Jotunn.Entities.CustomItem(AshRootLegs, true, ashRootLegsConfig);
                 ItemManager.Instance.AddItem(ashRootLegsAshLands);
 
-                GameObject flametalCuirass = FlametalCuirass;
                 ItemConfig FlametalCuirassConfig = new ItemConfig();
                 FlametalCuirassConfig.Amount = 1;
                 FlametalCuirassConfig.CraftingStation = "blackforge";
@@ -550,10 +527,9 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5},
                     new RequirementConfig{Item="DemonHorn_RtD", Amount = 2}
                 };
-                var FlametalCuirassAshLands = new Jotunn.Entities.CustomItem(flametalCuirass, true, FlametalCuirassConfig);
+                var FlametalCuirassAshLands = new Jotunn.Entities.CustomItem(FlametalCuirass, true, FlametalCuirassConfig);
                 ItemManager.Instance.AddItem(FlametalCuirassAshLands);
 
-                GameObject flametalGreaves = FlametalGreaves;
                 ItemConfig FlametalGreavesConfig = new ItemConfig();
                 FlametalGreavesConfig.Amount = 1;
                 FlametalGreavesConfig.CraftingStation = "blackforge";
@@ -564,10 +540,9 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 30},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 10}
                 };
-                var FlametalGreavesFrost = new Jotunn.Entities.CustomItem(flametalGreaves, true, FlametalGreavesConfig);
+                var FlametalGreavesFrost = new Jotunn.Entities.CustomItem(FlametalGreaves, true, FlametalGreavesConfig);
                 ItemManager.Instance.AddItem(FlametalGreavesFrost);
 
-                GameObject flametalHelmet = FlametalHelmet;
                 ItemConfig FlametalHelmetConfig = new ItemConfig();
                 FlametalHelmetConfig.Amount = 1;
                 FlametalHelmetConfig.CraftingStation = "blackforge";
@@ -578,10 +553,9 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 15},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 4}
                 };
-                var FlametalHelmetFrost = new Jotunn.Entities.CustomItem(flametalHelmet, true, FlametalHelmetConfig);
+                var FlametalHelmetFrost = new Jotunn.Entities.CustomItem(FlametalHelmet, true, FlametalHelmetConfig);
                 ItemManager.Instance.AddItem(FlametalHelmetFrost);
 
-                GameObject odinCape = OdinCape;
                 ItemConfig OdinCapeConfig = new ItemConfig();
                 OdinCapeConfig.Amount = 1;
                 OdinCapeConfig.CraftingStation = "blackforge";
@@ -593,10 +567,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount = 15}
                 };
-                var OdinCapeAshLands = new Jotunn.Entities.CustomItem(odinCape, true, OdinCapeConfig);
+                var OdinCapeAshLands = new Jotunn.Entities.CustomItem(OdinCape, true, OdinCapeConfig);
                 ItemManager.Instance.AddItem(OdinCapeAshLands);
 
-                GameObject AxeFlametal = FlametalAxe;
                 ItemConfig AxeFlametalConfig = new ItemConfig();
                 AxeFlametalConfig.Amount = 1;
                 AxeFlametalConfig.CraftingStation = "blackforge";
@@ -608,10 +581,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3},
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 15}
                 };
-                var AxeFlametalAshLands = new Jotunn.Entities.CustomItem(AxeFlametal, true, AxeFlametalConfig);
+                var AxeFlametalAshLands = new Jotunn.Entities.CustomItem(FlametalAxe, true, AxeFlametalConfig);
                 ItemManager.Instance.AddItem(AxeFlametalAshLands);
 
-                GameObject PickAxeFlametal = FlametalPickAxe;
                 ItemConfig PickAxeFlametalConfig = new ItemConfig();
                 PickAxeFlametalConfig.Amount = 1;
                 PickAxeFlametalConfig.CraftingStation = "blackforge";
@@ -623,10 +595,9 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3},
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 20}
                 };
-                var PickAxeFlametalAshLands = new Jotunn.Entities.CustomItem(PickAxeFlametal, true, PickAxeFlametalConfig);
+                var PickAxeFlametalAshLands = new Jotunn.Entities.CustomItem(FlametalPickAxe, true, PickAxeFlametalConfig);
                 ItemManager.Instance.AddItem(PickAxeFlametalAshLands);
 
-                GameObject atgeirFlametal = AtgeirFlametal;
                 ItemConfig AtgeirFlametalConfig = new ItemConfig();
                 AtgeirFlametalConfig.Amount = 1;
                 AtgeirFlametalConfig.CraftingStation = "blackforge";
@@ -638,7 +609,7 @@ namespace RtDItems
                     new RequirementConfig{Item="BurningGland_RtD", Amount = 3},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 10}
                 };
-                var AtgeirFlametalAshLands = new Jotunn.Entities.CustomItem(atgeirFlametal, true, AtgeirFlametalConfig);
+                var AtgeirFlametalAshLands = new Jotunn.Entities.CustomItem(AtgeirFlametal, true, AtgeirFlametalConfig);
                 ItemManager.Instance.AddItem(AtgeirFlametalAshLands);
             }
             catch (Exception e){Logger.LogWarning($"Exception caught while loading bundle: {e}");}
@@ -648,7 +619,6 @@ namespace RtDItems
         {
             try
             {
-                GameObject iceSword = IceSword;
                 ItemConfig iceSwordConfig = new ItemConfig();
                 iceSwordConfig.Amount = 1;
                 iceSwordConfig.CraftingStation = "blackforge";
@@ -660,11 +630,10 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 30}
                 };
-                var moonIceSword = new Jotunn.Entities.CustomItem(iceSword, true, iceSwordConfig);
+                var moonIceSword = new Jotunn.Entities.CustomItem(IceSword, true, iceSwordConfig);
                 ItemManager.Instance.AddItem(moonIceSword);
 
 
-                GameObject moonSwordIce = MoonSwordIce;
                 ItemConfig moonSwordIceConfig = new ItemConfig();
                 moonSwordIceConfig.Amount = 1;
                 moonSwordIceConfig.CraftingStation = "blackforge";
@@ -676,10 +645,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 20}
                 };
-                var moonSwordIceAshLands = new Jotunn.Entities.CustomItem(moonSwordIce, true, moonSwordIceConfig);
+                var moonSwordIceAshLands = new Jotunn.Entities.CustomItem(MoonSwordIce, true, moonSwordIceConfig);
                 ItemManager.Instance.AddItem(moonSwordIceAshLands);
 
-                GameObject faeDagger = FaeDagger;
                 ItemConfig faeDaggerConfig = new ItemConfig();
                 faeDaggerConfig.Amount = 1;
                 faeDaggerConfig.CraftingStation = "blackforge";
@@ -691,10 +659,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faedaggerAshLands = new Jotunn.Entities.CustomItem(faeDagger, true, faeDaggerConfig);
+                var faedaggerAshLands = new Jotunn.Entities.CustomItem(FaeDagger, true, faeDaggerConfig);
                 ItemManager.Instance.AddItem(faedaggerAshLands);
 
-                GameObject faeAxe = FaeAxe1h;
                 ItemConfig faeAxeConfig = new ItemConfig();
                 faeAxeConfig.Amount = 1;
                 faeAxeConfig.CraftingStation = "blackforge";
@@ -706,10 +673,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faeAxeAshLands = new Jotunn.Entities.CustomItem(faeAxe, true, faeAxeConfig);
+                var faeAxeAshLands = new Jotunn.Entities.CustomItem(FaeAxe1h, true, faeAxeConfig);
                 ItemManager.Instance.AddItem(faeAxeAshLands);
 
-                GameObject faeAxe2h = FaeAxe2h;
                 ItemConfig faeAxe2hConfig = new ItemConfig();
                 faeAxe2hConfig.Amount = 1;
                 faeAxe2hConfig.CraftingStation = "blackforge";
@@ -721,10 +687,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faeAxe2hAshLands = new Jotunn.Entities.CustomItem(faeAxe2h, true, faeAxe2hConfig);
+                var faeAxe2hAshLands = new Jotunn.Entities.CustomItem(FaeAxe2h, true, faeAxe2hConfig);
                 ItemManager.Instance.AddItem(faeAxe2hAshLands);
 
-                GameObject fraWoodbow = FroWoodBow;
                 ItemConfig fraWoodbowConfig = new ItemConfig();
                 fraWoodbowConfig.Amount = 1;
                 fraWoodbowConfig.CraftingStation = "blackforge";
@@ -736,10 +701,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var fraWoodbowAshLands = new Jotunn.Entities.CustomItem(fraWoodbow, true, fraWoodbowConfig);
+                var fraWoodbowAshLands = new Jotunn.Entities.CustomItem(FroWoodBow, true, fraWoodbowConfig);
                 ItemManager.Instance.AddItem(fraWoodbowAshLands);
 
-                GameObject frosMace = FrometalMace1h;
                 ItemConfig frosMaceConfig = new ItemConfig();
                 frosMaceConfig.Amount = 1;
                 frosMaceConfig.CraftingStation = "blackforge";
@@ -750,10 +714,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 45},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15}
                 };
-                var frosMaceAshLands = new Jotunn.Entities.CustomItem(frosMace, true, frosMaceConfig);
+                var frosMaceAshLands = new Jotunn.Entities.CustomItem(FrometalMace1h, true, frosMaceConfig);
                 ItemManager.Instance.AddItem(frosMaceAshLands);
 
-                GameObject frosSledge = SledgeFrometal;
                 ItemConfig frosSledgeConfig = new ItemConfig();
                 frosSledgeConfig.Amount = 1;
                 frosSledgeConfig.CraftingStation = "blackforge";
@@ -765,10 +728,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var frosSledgeAshLands = new Jotunn.Entities.CustomItem(frosSledge, true, frosSledgeConfig);
+                var frosSledgeAshLands = new Jotunn.Entities.CustomItem(SledgeFrometal, true, frosSledgeConfig);
                 ItemManager.Instance.AddItem(frosSledgeAshLands);
 
-                GameObject frosteel = ShieldFrometal;
                 ItemConfig frosteelConfig = new ItemConfig();
                 frosteelConfig.Amount = 1;
                 frosteelConfig.CraftingStation = "blackforge";
@@ -780,10 +742,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var frosteelAshLands = new Jotunn.Entities.CustomItem(frosteel, true, frosteelConfig);
+                var frosteelAshLands = new Jotunn.Entities.CustomItem(ShieldFrometal, true, frosteelConfig);
                 ItemManager.Instance.AddItem(frosteelAshLands);
 
-                GameObject froSpear = FrometalSpear;
                 ItemConfig froSpearConfig = new ItemConfig();
                 froSpearConfig.Amount = 1;
                 froSpearConfig.CraftingStation = "blackforge";
@@ -795,10 +756,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="FaeWolfFang_RtD", Amount=2}
                 };
-                var froSpearAshLands = new Jotunn.Entities.CustomItem(froSpear, true, froSpearConfig);
+                var froSpearAshLands = new Jotunn.Entities.CustomItem(FrometalSpear, true, froSpearConfig);
                 ItemManager.Instance.AddItem(froSpearAshLands);
 
-                GameObject iceStaff = IceStaff;
                 ItemConfig IceStaffConfig = new ItemConfig();
                 IceStaffConfig.Amount = 1;
                 IceStaffConfig.CraftingStation = "blackforge";
@@ -810,10 +770,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=20}
                 };
-                var IceStaffAshLands = new Jotunn.Entities.CustomItem(iceStaff, true, IceStaffConfig);
+                var IceStaffAshLands = new Jotunn.Entities.CustomItem(IceStaff, true, IceStaffConfig);
                 ItemManager.Instance.AddItem(IceStaffAshLands);
 
-                GameObject healingStaff = HealingStaff;
                 ItemConfig HealingStaffConfig = new ItemConfig();
                 HealingStaffConfig.Amount = 1;
                 HealingStaffConfig.CraftingStation = "blackforge";
@@ -825,10 +784,9 @@ namespace RtDItems
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 10},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount=35}
                 };
-                var HealingStaffAshlands = new Jotunn.Entities.CustomItem(healingStaff, true, HealingStaffConfig);
+                var HealingStaffAshlands = new Jotunn.Entities.CustomItem(HealingStaff, true, HealingStaffConfig);
                 ItemManager.Instance.AddItem(HealingStaffAshlands);
 
-                GameObject frostmageHood = MageHoodF;
                 ItemConfig frostmageHoodConfig = new ItemConfig();
                 frostmageHoodConfig.Amount = 1;
                 frostmageHoodConfig.CraftingStation = "blackforge";
@@ -840,10 +798,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=5}
                 };
-                var frostmageHoodAshLands = new Jotunn.Entities.CustomItem(frostmageHood, true, frostmageHoodConfig);
+                var frostmageHoodAshLands = new Jotunn.Entities.CustomItem(MageHoodF, true, frostmageHoodConfig);
                 ItemManager.Instance.AddItem(frostmageHoodAshLands);
 
-                GameObject frostmageLegs = MageLegsF;
                 ItemConfig frostmageLegsConfig = new ItemConfig();
                 frostmageLegsConfig.Amount = 1;
                 frostmageLegsConfig.CraftingStation = "blackforge";
@@ -855,10 +812,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 8},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=8}
                 };
-                var frostmageLegsAshLands = new Jotunn.Entities.CustomItem(frostmageLegs, true, frostmageLegsConfig);
+                var frostmageLegsAshLands = new Jotunn.Entities.CustomItem(MageLegsF, true, frostmageLegsConfig);
                 ItemManager.Instance.AddItem(frostmageLegsAshLands);
 
-                GameObject frostmageChest = MageArmorF;
                 ItemConfig frostmageChestConfig = new ItemConfig();
                 frostmageChestConfig.Amount = 1;
                 frostmageChestConfig.CraftingStation = "blackforge";
@@ -870,10 +826,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=10}
                 };
-                var frostmageChestAshLands = new Jotunn.Entities.CustomItem(frostmageChest, true, frostmageChestConfig);
+                var frostmageChestAshLands = new Jotunn.Entities.CustomItem(MageArmorF, true, frostmageChestConfig);
                 ItemManager.Instance.AddItem(frostmageChestAshLands);
 
-                GameObject frostmageCape = MageCapeF;
                 ItemConfig frostmageCapeConfig = new ItemConfig();
                 frostmageCapeConfig.Amount = 1;
                 frostmageCapeConfig.CraftingStation = "blackforge";
@@ -884,10 +839,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5}
                 };
-                var frostmageCapeAshLands = new Jotunn.Entities.CustomItem(frostmageCape, true, frostmageCapeConfig);
+                var frostmageCapeAshLands = new Jotunn.Entities.CustomItem(MageCapeF, true, frostmageCapeConfig);
                 ItemManager.Instance.AddItem(frostmageCapeAshLands);
 
-                GameObject frostWeaveChest = FrostWeaveChest;
                 ItemConfig frostWeaveChestConfig = new ItemConfig();
                 frostWeaveChestConfig.Amount = 1;
                 frostWeaveChestConfig.CraftingStation = "blackforge";
@@ -899,10 +853,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=20}
                 };
-                var frostWeaveChestAshLands = new Jotunn.Entities.CustomItem(frostWeaveChest, true, frostWeaveChestConfig);
+                var frostWeaveChestAshLands = new Jotunn.Entities.CustomItem(FrostWeaveChest, true, frostWeaveChestConfig);
                 ItemManager.Instance.AddItem(frostWeaveChestAshLands);
 
-                GameObject frostWeaveHood = FrostWeaveHood;
                 ItemConfig frostWeaveHoodConfig = new ItemConfig();
                 frostWeaveHoodConfig.Amount = 1;
                 frostWeaveHoodConfig.CraftingStation = "blackforge";
@@ -914,10 +867,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=10}
                 };
-                var frostWeaveHoodAshLands = new Jotunn.Entities.CustomItem(frostWeaveHood, true, frostWeaveHoodConfig);
+                var frostWeaveHoodAshLands = new Jotunn.Entities.CustomItem(FrostWeaveHood, true, frostWeaveHoodConfig);
                 ItemManager.Instance.AddItem(frostWeaveHoodAshLands);
 
-                GameObject frostWeaveLegs = FrostWeaveLegs;
                 ItemConfig frostWeaveLegsConfig = new ItemConfig();
                 frostWeaveLegsConfig.Amount = 1;
                 frostWeaveLegsConfig.CraftingStation = "blackforge";
@@ -929,10 +881,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 8},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=15}
                 };
-                var frostWeaveLegsAshLands = new Jotunn.Entities.CustomItem(frostWeaveLegs, true, frostWeaveLegsConfig);
+                var frostWeaveLegsAshLands = new Jotunn.Entities.CustomItem(FrostWeaveLegs, true, frostWeaveLegsConfig);
                 ItemManager.Instance.AddItem(frostWeaveLegsAshLands);
 
-                GameObject faeHelmet = FaeHelmet;
                 ItemConfig faeHelmetConfig = new ItemConfig();
                 faeHelmetConfig.Amount = 1;
                 faeHelmetConfig.CraftingStation = "blackforge";
@@ -943,10 +894,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 15},
                     new RequirementConfig{Item="FairySilk_RtD", Amount = 4}
                 };
-                var faeHelmetAshLands = new Jotunn.Entities.CustomItem(faeHelmet, true, faeHelmetConfig);
+                var faeHelmetAshLands = new Jotunn.Entities.CustomItem(FaeHelmet, true, faeHelmetConfig);
                 ItemManager.Instance.AddItem(faeHelmetAshLands);
 
-                GameObject blessedOdinCape = BlessedOdinCape;
                 ItemConfig blessedOdinCapeConfig = new ItemConfig();
                 blessedOdinCapeConfig.Amount = 1;
                 blessedOdinCapeConfig.CraftingStation = "blackforge";
@@ -958,11 +908,10 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 15},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=5}
                 };
-                var blessedOdinCapeAshLands = new Jotunn.Entities.CustomItem(blessedOdinCape, true, blessedOdinCapeConfig);
+                var blessedOdinCapeAshLands = new Jotunn.Entities.CustomItem(BlessedOdinCape, true, blessedOdinCapeConfig);
                 ItemManager.Instance.AddItem(blessedOdinCapeAshLands);
 
 
-                GameObject faeWolfChest = FaeWolfChest;
                 ItemConfig faeWolfChestConfig = new ItemConfig();
                 faeWolfChestConfig.Amount = 1;
                 faeWolfChestConfig.CraftingStation = "blackforge";
@@ -973,10 +922,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 50},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var faeWolfChestAshLands = new Jotunn.Entities.CustomItem(faeWolfChest, true, faeWolfChestConfig);
+                var faeWolfChestAshLands = new Jotunn.Entities.CustomItem(FaeWolfChest, true, faeWolfChestConfig);
                 ItemManager.Instance.AddItem(faeWolfChestAshLands);
 
-                GameObject faeWolfLegs = FaeWolfLegs;
                 ItemConfig faeWolfLegsConfig = new ItemConfig();
                 faeWolfLegsConfig.Amount = 1;
                 faeWolfLegsConfig.CraftingStation = "blackforge";
@@ -987,10 +935,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 40},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var faeWolfLegsAshLands = new Jotunn.Entities.CustomItem(faeWolfLegs, true, faeWolfLegsConfig);
+                var faeWolfLegsAshLands = new Jotunn.Entities.CustomItem(FaeWolfLegs, true, faeWolfLegsConfig);
                 ItemManager.Instance.AddItem(faeWolfLegsAshLands);
 
-                GameObject frostRootChest = FrostRootChest;
                 ItemConfig FrostRootChestConfig = new ItemConfig();
                 FrostRootChestConfig.Amount = 1;
                 FrostRootChestConfig.CraftingStation = "blackforge";
@@ -1001,10 +948,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 50},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15}
                 };
-                var FrostRootChestAshLands = new Jotunn.Entities.CustomItem(frostRootChest, true, FrostRootChestConfig);
+                var FrostRootChestAshLands = new Jotunn.Entities.CustomItem(FrostRootChest, true, FrostRootChestConfig);
                 ItemManager.Instance.AddItem(FrostRootChestAshLands);
 
-                GameObject frostRootHelmet = FrostRootHelmet;
                 ItemConfig FrostRootHelmetConfig = new ItemConfig();
                 FrostRootHelmetConfig.Amount = 1;
                 FrostRootHelmetConfig.CraftingStation = "blackforge";
@@ -1015,10 +961,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10}
                 };
-                var FrostRootHelmetAshLands = new Jotunn.Entities.CustomItem(frostRootHelmet, true, FrostRootHelmetConfig);
+                var FrostRootHelmetAshLands = new Jotunn.Entities.CustomItem(FrostRootHelmet, true, FrostRootHelmetConfig);
                 ItemManager.Instance.AddItem(FrostRootHelmetAshLands);
 
-                GameObject frostRootLegs = FrostRootLegs;
                 ItemConfig FrostRootLegsConfig = new ItemConfig();
                 FrostRootLegsConfig.Amount = 1;
                 FrostRootLegsConfig.CraftingStation = "blackforge";
@@ -1029,10 +974,9 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 40},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10}
                 };
-                var FrostRootLegsAshLands = new Jotunn.Entities.CustomItem(frostRootLegs, true, FrostRootLegsConfig);
+                var FrostRootLegsAshLands = new Jotunn.Entities.CustomItem(FrostRootLegs, true, FrostRootLegsConfig);
                 ItemManager.Instance.AddItem(FrostRootLegsAshLands);
 
-                GameObject thorHammer = ThorHammer;
                 ItemConfig ThorHammerConfig = new ItemConfig();
                 ThorHammerConfig.Amount = 1;
                 ThorHammerConfig.CraftingStation = "blackforge";
@@ -1044,10 +988,9 @@ namespace RtDItems
                     new RequirementConfig{Item="SpiritHeart_RtD", Amount = 3},
                     new RequirementConfig{Item="FroWood_RtD", Amount = 20}
                 };
-                var ThorHammerAshLands = new Jotunn.Entities.CustomItem(thorHammer, true, ThorHammerConfig);
+                var ThorHammerAshLands = new Jotunn.Entities.CustomItem(ThorHammer, true, ThorHammerConfig);
                 ItemManager.Instance.AddItem(ThorHammerAshLands);
 
-                GameObject atgeirFrometal = AtgeirFrometal;
                 ItemConfig AtgeirFrometalConfig = new ItemConfig();
                 AtgeirFrometalConfig.Amount = 1;
                 AtgeirFrometalConfig.CraftingStation = "blackforge";
@@ -1059,7 +1002,7 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FairySilk_RtD", Amount = 10}
                 };
-                var AtgeirFrometalAshLands = new Jotunn.Entities.CustomItem(atgeirFrometal, true, AtgeirFrometalConfig);
+                var AtgeirFrometalAshLands = new Jotunn.Entities.CustomItem(AtgeirFrometal, true, AtgeirFrometalConfig);
                 ItemManager.Instance.AddItem(AtgeirFrometalAshLands);
 
             }
