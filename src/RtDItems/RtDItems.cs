@@ -227,8 +227,8 @@ namespace RtDItems
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 5},
                     new RequirementConfig{Item="ShadowCrystal_RtD", Amount = 30}
                 };
-                var moonShadowSword = new Jotunn.Entities.CustomItem(ShadowSword, true, shadowSwordConfig);
-                ItemManager.Instance.AddItem(moonShadowSword);
+                var shadowSwordAshLands = new Jotunn.Entities.CustomItem(ShadowSword, true, shadowSwordConfig);
+                ItemManager.Instance.AddItem(shadowSwordAshLands);
 
                 ItemConfig moonSwordFireConfig = new ItemConfig();
                 moonSwordFireConfig.Amount = 1;
@@ -540,8 +540,8 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 30},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 10}
                 };
-                var FlametalGreavesFrost = new Jotunn.Entities.CustomItem(FlametalGreaves, true, FlametalGreavesConfig);
-                ItemManager.Instance.AddItem(FlametalGreavesFrost);
+                var FlametalGreavesAshLands = new Jotunn.Entities.CustomItem(FlametalGreaves, true, FlametalGreavesConfig);
+                ItemManager.Instance.AddItem(FlametalGreavesAshLands);
 
                 ItemConfig FlametalHelmetConfig = new ItemConfig();
                 FlametalHelmetConfig.Amount = 1;
@@ -553,8 +553,8 @@ namespace RtDItems
                     new RequirementConfig{Item="CinderWood_RtD", Amount = 15},
                     new RequirementConfig{Item="DemonHide_RtD", Amount = 4}
                 };
-                var FlametalHelmetFrost = new Jotunn.Entities.CustomItem(FlametalHelmet, true, FlametalHelmetConfig);
-                ItemManager.Instance.AddItem(FlametalHelmetFrost);
+                var FlametalHelmetAshLands = new Jotunn.Entities.CustomItem(FlametalHelmet, true, FlametalHelmetConfig);
+                ItemManager.Instance.AddItem(FlametalHelmetAshLands);
 
                 ItemConfig OdinCapeConfig = new ItemConfig();
                 OdinCapeConfig.Amount = 1;
@@ -630,8 +630,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 30}
                 };
-                var moonIceSword = new Jotunn.Entities.CustomItem(IceSword, true, iceSwordConfig);
-                ItemManager.Instance.AddItem(moonIceSword);
+                var iceSwordDeepNorth = new Jotunn.Entities.CustomItem(IceSword, true, iceSwordConfig);
+                ItemManager.Instance.AddItem(iceSwordDeepNorth);
 
 
                 ItemConfig moonSwordIceConfig = new ItemConfig();
@@ -645,8 +645,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 20}
                 };
-                var moonSwordIceAshLands = new Jotunn.Entities.CustomItem(MoonSwordIce, true, moonSwordIceConfig);
-                ItemManager.Instance.AddItem(moonSwordIceAshLands);
+                var moonSwordIceDeepNorth = new Jotunn.Entities.CustomItem(MoonSwordIce, true, moonSwordIceConfig);
+                ItemManager.Instance.AddItem(moonSwordIceDeepNorth);
 
                 ItemConfig faeDaggerConfig = new ItemConfig();
                 faeDaggerConfig.Amount = 1;
@@ -659,8 +659,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faedaggerAshLands = new Jotunn.Entities.CustomItem(FaeDagger, true, faeDaggerConfig);
-                ItemManager.Instance.AddItem(faedaggerAshLands);
+                var faeDaggerDeepNorth = new Jotunn.Entities.CustomItem(FaeDagger, true, faeDaggerConfig);
+                ItemManager.Instance.AddItem(faeDaggerDeepNorth);
 
                 ItemConfig faeAxeConfig = new ItemConfig();
                 faeAxeConfig.Amount = 1;
@@ -673,8 +673,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faeAxeAshLands = new Jotunn.Entities.CustomItem(FaeAxe1h, true, faeAxeConfig);
-                ItemManager.Instance.AddItem(faeAxeAshLands);
+                var faeAxeDeepNorth = new Jotunn.Entities.CustomItem(FaeAxe1h, true, faeAxeConfig);
+                ItemManager.Instance.AddItem(faeAxeDeepNorth);
 
                 ItemConfig faeAxe2hConfig = new ItemConfig();
                 faeAxe2hConfig.Amount = 1;
@@ -687,22 +687,22 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var faeAxe2hAshLands = new Jotunn.Entities.CustomItem(FaeAxe2h, true, faeAxe2hConfig);
-                ItemManager.Instance.AddItem(faeAxe2hAshLands);
+                var faeAxe2hDeepNorth = new Jotunn.Entities.CustomItem(FaeAxe2h, true, faeAxe2hConfig);
+                ItemManager.Instance.AddItem(faeAxe2hDeepNorth);
 
-                ItemConfig fraWoodbowConfig = new ItemConfig();
-                fraWoodbowConfig.Amount = 1;
-                fraWoodbowConfig.CraftingStation = "blackforge";
-                fraWoodbowConfig.MinStationLevel = 1;
-                fraWoodbowConfig.Requirements = new RequirementConfig[]
+                ItemConfig froWoodbowConfig = new ItemConfig();
+                froWoodbowConfig.Amount = 1;
+                froWoodbowConfig.CraftingStation = "blackforge";
+                froWoodbowConfig.MinStationLevel = 1;
+                froWoodbowConfig.Requirements = new RequirementConfig[]
                 {
                     new RequirementConfig{Item="FroMetalBar_RtD", Amount = 10},
                     new RequirementConfig{Item="FroWood_RtD", Amount = 50},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var fraWoodbowAshLands = new Jotunn.Entities.CustomItem(FroWoodBow, true, fraWoodbowConfig);
-                ItemManager.Instance.AddItem(fraWoodbowAshLands);
+                var froWoodbowDeepNorth = new Jotunn.Entities.CustomItem(FroWoodBow, true, froWoodbowConfig);
+                ItemManager.Instance.AddItem(froWoodbowDeepNorth);
 
                 ItemConfig frosMaceConfig = new ItemConfig();
                 frosMaceConfig.Amount = 1;
@@ -714,8 +714,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 45},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15}
                 };
-                var frosMaceAshLands = new Jotunn.Entities.CustomItem(FrometalMace1h, true, frosMaceConfig);
-                ItemManager.Instance.AddItem(frosMaceAshLands);
+                var frosMaceDeepNorth = new Jotunn.Entities.CustomItem(FrometalMace1h, true, frosMaceConfig);
+                ItemManager.Instance.AddItem(frosMaceDeepNorth);
 
                 ItemConfig frosSledgeConfig = new ItemConfig();
                 frosSledgeConfig.Amount = 1;
@@ -728,22 +728,22 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var frosSledgeAshLands = new Jotunn.Entities.CustomItem(SledgeFrometal, true, frosSledgeConfig);
-                ItemManager.Instance.AddItem(frosSledgeAshLands);
+                var frosSledgeDeepNorth = new Jotunn.Entities.CustomItem(SledgeFrometal, true, frosSledgeConfig);
+                ItemManager.Instance.AddItem(frosSledgeDeepNorth);
 
-                ItemConfig frosteelConfig = new ItemConfig();
-                frosteelConfig.Amount = 1;
-                frosteelConfig.CraftingStation = "blackforge";
-                frosteelConfig.MinStationLevel = 1;
-                frosteelConfig.Requirements = new RequirementConfig[]
+                ItemConfig frosShieldConfig = new ItemConfig();
+                frosShieldConfig.Amount = 1;
+                frosShieldConfig.CraftingStation = "blackforge";
+                frosShieldConfig.MinStationLevel = 1;
+                frosShieldConfig.Requirements = new RequirementConfig[]
                 {
                     new RequirementConfig{Item="FroMetalBar_RtD", Amount = 30},
                     new RequirementConfig{Item="FroWood_RtD", Amount = 40},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 5}
                 };
-                var frosteelAshLands = new Jotunn.Entities.CustomItem(ShieldFrometal, true, frosteelConfig);
-                ItemManager.Instance.AddItem(frosteelAshLands);
+                var frosShieldDeepNorth = new Jotunn.Entities.CustomItem(ShieldFrometal, true, frosShieldConfig);
+                ItemManager.Instance.AddItem(frosShieldDeepNorth);
 
                 ItemConfig froSpearConfig = new ItemConfig();
                 froSpearConfig.Amount = 1;
@@ -756,8 +756,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="FaeWolfFang_RtD", Amount=2}
                 };
-                var froSpearAshLands = new Jotunn.Entities.CustomItem(FrometalSpear, true, froSpearConfig);
-                ItemManager.Instance.AddItem(froSpearAshLands);
+                var froSpearDeepNorth = new Jotunn.Entities.CustomItem(FrometalSpear, true, froSpearConfig);
+                ItemManager.Instance.AddItem(froSpearDeepNorth);
 
                 ItemConfig IceStaffConfig = new ItemConfig();
                 IceStaffConfig.Amount = 1;
@@ -770,8 +770,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=20}
                 };
-                var IceStaffAshLands = new Jotunn.Entities.CustomItem(IceStaff, true, IceStaffConfig);
-                ItemManager.Instance.AddItem(IceStaffAshLands);
+                var IceStaffDeepNorth = new Jotunn.Entities.CustomItem(IceStaff, true, IceStaffConfig);
+                ItemManager.Instance.AddItem(IceStaffDeepNorth);
 
                 ItemConfig HealingStaffConfig = new ItemConfig();
                 HealingStaffConfig.Amount = 1;
@@ -784,8 +784,8 @@ namespace RtDItems
                     new RequirementConfig{Item="IceCrystal_RtD", Amount = 10},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount=35}
                 };
-                var HealingStaffAshlands = new Jotunn.Entities.CustomItem(HealingStaff, true, HealingStaffConfig);
-                ItemManager.Instance.AddItem(HealingStaffAshlands);
+                var HealingStaffDeepNorth = new Jotunn.Entities.CustomItem(HealingStaff, true, HealingStaffConfig);
+                ItemManager.Instance.AddItem(HealingStaffDeepNorth);
 
                 ItemConfig frostmageHoodConfig = new ItemConfig();
                 frostmageHoodConfig.Amount = 1;
@@ -798,8 +798,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=5}
                 };
-                var frostmageHoodAshLands = new Jotunn.Entities.CustomItem(MageHoodF, true, frostmageHoodConfig);
-                ItemManager.Instance.AddItem(frostmageHoodAshLands);
+                var frostmageHoodDeepNorth = new Jotunn.Entities.CustomItem(MageHoodF, true, frostmageHoodConfig);
+                ItemManager.Instance.AddItem(frostmageHoodDeepNorth);
 
                 ItemConfig frostmageLegsConfig = new ItemConfig();
                 frostmageLegsConfig.Amount = 1;
@@ -812,8 +812,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 8},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=8}
                 };
-                var frostmageLegsAshLands = new Jotunn.Entities.CustomItem(MageLegsF, true, frostmageLegsConfig);
-                ItemManager.Instance.AddItem(frostmageLegsAshLands);
+                var frostmageLegsDeepNorth = new Jotunn.Entities.CustomItem(MageLegsF, true, frostmageLegsConfig);
+                ItemManager.Instance.AddItem(frostmageLegsDeepNorth);
 
                 ItemConfig frostmageChestConfig = new ItemConfig();
                 frostmageChestConfig.Amount = 1;
@@ -826,8 +826,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=10}
                 };
-                var frostmageChestAshLands = new Jotunn.Entities.CustomItem(MageArmorF, true, frostmageChestConfig);
-                ItemManager.Instance.AddItem(frostmageChestAshLands);
+                var frostmageChestDeepNorth = new Jotunn.Entities.CustomItem(MageArmorF, true, frostmageChestConfig);
+                ItemManager.Instance.AddItem(frostmageChestDeepNorth);
 
                 ItemConfig frostmageCapeConfig = new ItemConfig();
                 frostmageCapeConfig.Amount = 1;
@@ -839,8 +839,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 15},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5}
                 };
-                var frostmageCapeAshLands = new Jotunn.Entities.CustomItem(MageCapeF, true, frostmageCapeConfig);
-                ItemManager.Instance.AddItem(frostmageCapeAshLands);
+                var frostmageCapeDeepNorth = new Jotunn.Entities.CustomItem(MageCapeF, true, frostmageCapeConfig);
+                ItemManager.Instance.AddItem(frostmageCapeDeepNorth);
 
                 ItemConfig frostWeaveChestConfig = new ItemConfig();
                 frostWeaveChestConfig.Amount = 1;
@@ -853,8 +853,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=20}
                 };
-                var frostWeaveChestAshLands = new Jotunn.Entities.CustomItem(FrostWeaveChest, true, frostWeaveChestConfig);
-                ItemManager.Instance.AddItem(frostWeaveChestAshLands);
+                var frostWeaveChestDeepNorth = new Jotunn.Entities.CustomItem(FrostWeaveChest, true, frostWeaveChestConfig);
+                ItemManager.Instance.AddItem(frostWeaveChestDeepNorth);
 
                 ItemConfig frostWeaveHoodConfig = new ItemConfig();
                 frostWeaveHoodConfig.Amount = 1;
@@ -867,8 +867,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=10}
                 };
-                var frostWeaveHoodAshLands = new Jotunn.Entities.CustomItem(FrostWeaveHood, true, frostWeaveHoodConfig);
-                ItemManager.Instance.AddItem(frostWeaveHoodAshLands);
+                var frostWeaveHoodDeepNorth = new Jotunn.Entities.CustomItem(FrostWeaveHood, true, frostWeaveHoodConfig);
+                ItemManager.Instance.AddItem(frostWeaveHoodDeepNorth);
 
                 ItemConfig frostWeaveLegsConfig = new ItemConfig();
                 frostWeaveLegsConfig.Amount = 1;
@@ -881,8 +881,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 8},
                     new RequirementConfig{Item="FairySilk_RtD", Amount=15}
                 };
-                var frostWeaveLegsAshLands = new Jotunn.Entities.CustomItem(FrostWeaveLegs, true, frostWeaveLegsConfig);
-                ItemManager.Instance.AddItem(frostWeaveLegsAshLands);
+                var frostWeaveLegsDeepNorth = new Jotunn.Entities.CustomItem(FrostWeaveLegs, true, frostWeaveLegsConfig);
+                ItemManager.Instance.AddItem(frostWeaveLegsDeepNorth);
 
                 ItemConfig faeHelmetConfig = new ItemConfig();
                 faeHelmetConfig.Amount = 1;
@@ -894,8 +894,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 15},
                     new RequirementConfig{Item="FairySilk_RtD", Amount = 4}
                 };
-                var faeHelmetAshLands = new Jotunn.Entities.CustomItem(FaeHelmet, true, faeHelmetConfig);
-                ItemManager.Instance.AddItem(faeHelmetAshLands);
+                var faeHelmetDeepNorth = new Jotunn.Entities.CustomItem(FaeHelmet, true, faeHelmetConfig);
+                ItemManager.Instance.AddItem(faeHelmetDeepNorth);
 
                 ItemConfig blessedOdinCapeConfig = new ItemConfig();
                 blessedOdinCapeConfig.Amount = 1;
@@ -908,8 +908,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 15},
                     new RequirementConfig{Item="IceCrystal_RtD", Amount=5}
                 };
-                var blessedOdinCapeAshLands = new Jotunn.Entities.CustomItem(BlessedOdinCape, true, blessedOdinCapeConfig);
-                ItemManager.Instance.AddItem(blessedOdinCapeAshLands);
+                var blessedOdinCapeDeepNorth = new Jotunn.Entities.CustomItem(BlessedOdinCape, true, blessedOdinCapeConfig);
+                ItemManager.Instance.AddItem(blessedOdinCapeDeepNorth);
 
 
                 ItemConfig faeWolfChestConfig = new ItemConfig();
@@ -922,8 +922,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 50},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var faeWolfChestAshLands = new Jotunn.Entities.CustomItem(FaeWolfChest, true, faeWolfChestConfig);
-                ItemManager.Instance.AddItem(faeWolfChestAshLands);
+                var faeWolfChestDeepNorth = new Jotunn.Entities.CustomItem(FaeWolfChest, true, faeWolfChestConfig);
+                ItemManager.Instance.AddItem(faeWolfChestDeepNorth);
 
                 ItemConfig faeWolfLegsConfig = new ItemConfig();
                 faeWolfLegsConfig.Amount = 1;
@@ -935,8 +935,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 40},
                     new RequirementConfig{Item="FaeWolfPelt_RtD", Amount = 10}
                 };
-                var faeWolfLegsAshLands = new Jotunn.Entities.CustomItem(FaeWolfLegs, true, faeWolfLegsConfig);
-                ItemManager.Instance.AddItem(faeWolfLegsAshLands);
+                var faeWolfLegsDeepNorth = new Jotunn.Entities.CustomItem(FaeWolfLegs, true, faeWolfLegsConfig);
+                ItemManager.Instance.AddItem(faeWolfLegsDeepNorth);
 
                 ItemConfig FrostRootChestConfig = new ItemConfig();
                 FrostRootChestConfig.Amount = 1;
@@ -948,8 +948,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 50},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 15}
                 };
-                var FrostRootChestAshLands = new Jotunn.Entities.CustomItem(FrostRootChest, true, FrostRootChestConfig);
-                ItemManager.Instance.AddItem(FrostRootChestAshLands);
+                var FrostRootChestDeepNorth = new Jotunn.Entities.CustomItem(FrostRootChest, true, FrostRootChestConfig);
+                ItemManager.Instance.AddItem(FrostRootChestDeepNorth);
 
                 ItemConfig FrostRootHelmetConfig = new ItemConfig();
                 FrostRootHelmetConfig.Amount = 1;
@@ -961,8 +961,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 20},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10}
                 };
-                var FrostRootHelmetAshLands = new Jotunn.Entities.CustomItem(FrostRootHelmet, true, FrostRootHelmetConfig);
-                ItemManager.Instance.AddItem(FrostRootHelmetAshLands);
+                var FrostRootHelmetDeepNorth = new Jotunn.Entities.CustomItem(FrostRootHelmet, true, FrostRootHelmetConfig);
+                ItemManager.Instance.AddItem(FrostRootHelmetDeepNorth);
 
                 ItemConfig FrostRootLegsConfig = new ItemConfig();
                 FrostRootLegsConfig.Amount = 1;
@@ -974,8 +974,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FroWood_RtD", Amount = 40},
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 10}
                 };
-                var FrostRootLegsAshLands = new Jotunn.Entities.CustomItem(FrostRootLegs, true, FrostRootLegsConfig);
-                ItemManager.Instance.AddItem(FrostRootLegsAshLands);
+                var FrostRootLegsDeepNorth = new Jotunn.Entities.CustomItem(FrostRootLegs, true, FrostRootLegsConfig);
+                ItemManager.Instance.AddItem(FrostRootLegsDeepNorth);
 
                 ItemConfig ThorHammerConfig = new ItemConfig();
                 ThorHammerConfig.Amount = 1;
@@ -988,8 +988,8 @@ namespace RtDItems
                     new RequirementConfig{Item="SpiritHeart_RtD", Amount = 3},
                     new RequirementConfig{Item="FroWood_RtD", Amount = 20}
                 };
-                var ThorHammerAshLands = new Jotunn.Entities.CustomItem(ThorHammer, true, ThorHammerConfig);
-                ItemManager.Instance.AddItem(ThorHammerAshLands);
+                var ThorHammerDeepNorth = new Jotunn.Entities.CustomItem(ThorHammer, true, ThorHammerConfig);
+                ItemManager.Instance.AddItem(ThorHammerDeepNorth);
 
                 ItemConfig AtgeirFrometalConfig = new ItemConfig();
                 AtgeirFrometalConfig.Amount = 1;
@@ -1002,8 +1002,8 @@ namespace RtDItems
                     new RequirementConfig{Item="FaeNectar_RtD", Amount = 5},
                     new RequirementConfig{Item="FairySilk_RtD", Amount = 10}
                 };
-                var AtgeirFrometalAshLands = new Jotunn.Entities.CustomItem(AtgeirFrometal, true, AtgeirFrometalConfig);
-                ItemManager.Instance.AddItem(AtgeirFrometalAshLands);
+                var AtgeirFrometalDeepNorth = new Jotunn.Entities.CustomItem(AtgeirFrometal, true, AtgeirFrometalConfig);
+                ItemManager.Instance.AddItem(AtgeirFrometalDeepNorth);
 
             }
 
