@@ -1013,12 +1013,12 @@ namespace RtDItems
         public void AddSEStatsEffects()
         {
             try{
-                foreach (string SES in statsEffectList){
-                SE_Stats SE_Stats = MyAssets.LoadAsset<SE_Stats>(SES);
+                foreach (string statusEffectName in statsEffectList){
+                SE_Stats statusEffect = MyAssets.LoadAsset<SE_Stats>(statusEffectName);
 
-                    if (SE_Stats != null)
+                    if (statusEffect != null)
                     {
-                        var customSE = new CustomStatusEffect(SE_Stats, fixReference: true );
+                        var customSE = new CustomStatusEffect(statusEffect, fixReference: true );
                         ItemManager.Instance.AddStatusEffect(customSE);
                     }
                 }     
